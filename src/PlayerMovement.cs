@@ -13,6 +13,10 @@ public partial class PlayerMovement : MonoBehaviour
     public float sprintSpeed = 13;
     public bool canSprint = true;
     public float sneakSpeed = 3.5f;
+    public bool isSprinting;
+    public Rigidbody2D rb;
+    public StaminaBar staminaBar;
+    private Vector2 movement;
     private void FixedUpdate()
     {
         // Walk sets velocity first, and Sneak or Sprint then overwrites it. If both C and Left

@@ -5,11 +5,16 @@ public partial class StaminaBar : MonoBehaviour
 {
     public float playerStamina = 100f;
     public float maxStamina = 100f;
+    public float minStamina = 0f;
 
     bool hasRegenerated = true;
 
     public float staminaDrain = 0.5f;
     public float staminaRegen = 0.5f;
+
+    public PlayerMovement playerMovement;
+    public Image staminaProgressUI;
+    public CanvasGroup sliderCanvasGroup;
 
     void Start()
     {
