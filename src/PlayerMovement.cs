@@ -51,10 +51,6 @@ public partial class PlayerMovement : MonoBehaviour
     {
         // Axis values are in -1..1, so the speed is at most walkSpeed per axis.
         rb.velocity = new Vector2(movement.x * walkSpeed, movement.y * walkSpeed);
-        // These flags are reset every physics step, so Sprint must set them again on each step it
-        // applies.
-        isSprinting = false;
-        canSprint = true;
     }
     private void Sprint()
     {

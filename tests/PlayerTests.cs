@@ -28,4 +28,20 @@ public class PlayerTests
         Assert.Equal(97f, scene.bar.playerStamina);
         Assert.Equal(1f, scene.bar.sliderCanvasGroup.alpha);
     }
+
+    [Fact]
+    public void EmptyStaminaStopsSprintingUntilShiftIsReleased()
+    {
+        var scene = new Scene();
+        scene.Run(205, 1, 0, false, true);
+        var spent = scene.bar.playerStamina;
+        scene.Run(1, 1, 0, false, true);
+        scene.Run(1, 1, 0, false, true);
+        Assert.Equal(8f, scene.player.rb.velocity.x);
+        Assert.Equal(0f, scene.bar.sliderCanvasGroup.alpha);
+        Assert.Equal(spent, scene.bar.playerStamina);
+        scene.Run(2, 1, 0, false, false);
+        Assert.True(scene.bar.playerStamina > spent);
+        Assert.Equal(1f, scene.bar.sliderCanvasGroup.alpha);
+    }
 }
