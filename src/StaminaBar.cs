@@ -77,7 +77,7 @@ public partial class StaminaBar : MonoBehaviour
     {
         // Regen only happens while canSprint is true, which PlayerMovement sets whenever Left
         // Shift is released.
-        if (playerStamina <= maxStamina && playerMovement.isSprinting == false && playerMovement.canSprint == true)
+        if (playerStamina < maxStamina && playerMovement.isSprinting == false && playerMovement.canSprint == true)
         {
             playerStamina += staminaRegen;
             sliderCanvasGroup.alpha = 1;
