@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PlayerMovement : MonoBehaviour
+public class PlayerMovement : MonoBehaviour
 {
     /// <summary>
     /// Input is read every frame, and FixedUpdate applies the latest value on the physics step.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class StaminaBar : MonoBehaviour
+public class StaminaBar : MonoBehaviour
 {
     public float playerStamina = 100f;
     public float maxStamina = 100f;
