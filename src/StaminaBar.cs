@@ -24,11 +24,11 @@ public class StaminaBar : MonoBehaviour
     {
         // Drain and regen run once per frame rather than per second. At 0.5 per frame, 100 stamina
         // lasts 200 frames.
-        isSprinting();
+        CheckSprinting();
         UpdateGui();
     }
 
-    public void isSprinting()
+    public void CheckSprinting()
     {
         if (playerMovement.isSprinting == true)
         {
@@ -63,10 +63,10 @@ public class StaminaBar : MonoBehaviour
             sliderCanvasGroup.alpha = 0;
         }
 
-        canSprint();
+        CheckCanSprint();
     }
 
-    private void canSprint()
+    private void CheckCanSprint()
     {
         if (playerStamina <= minStamina)
         {
