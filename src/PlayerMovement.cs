@@ -54,7 +54,7 @@ public class PlayerMovement : MonoBehaviour
     }
     private void Sprint()
     {
-        if (staminaBar.playerStamina >= 0)
+        if (staminaBar.playerStamina >= staminaBar.minStamina)
         {
             rb.velocity = new Vector2(movement.x * sprintSpeed, movement.y * sprintSpeed);
             isSprinting = true;
